@@ -125,6 +125,7 @@ public class GameTests
         Play("load 2");
         string said = Play("Escape");
         Assert.NotNull(Find("menuManager"));
+        Assert.NotNull(Find("_ads_manager"));
         Assert.Contains("Unity Ads video ad", said);
     }
 
