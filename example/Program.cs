@@ -96,7 +96,7 @@ public class Program
         {
             Click(words);
         }
-        scene.ToList().ForEach(o => o.SendMessage("Update"));
+        scene.ForEach(o => o.SendMessage("Update"));
         Input.keyDown = null;
         if (SceneManager.loading != null)
         {
@@ -115,7 +115,7 @@ public class Program
     static void Click(string[] words)
     {
         bool found = false;
-        foreach (MonoBehaviour script in scene.SelectMany(o => o.components).ToList())
+        foreach (MonoBehaviour script in scene.SelectMany(o => o.components))
         {
             MethodInfo method = script.GetType().GetMethod(words[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             if (method != null)
